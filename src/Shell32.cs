@@ -65,8 +65,7 @@ namespace Prinotix.SplineFlow.WinApi
 
             // Reads bit 2 (mask 0x4) of uDATA, the no-confirm-recycle flag; dividing by 4 shifts
             // it to 0 or 1. Set means no prompt, so the result is inverted: uDATA 0x4 gives false.
-            bool displayConfirm = (((shState.uDATA & 0x00000004) / 4) != 1);
-            return displayConfirm;
+            return ((shState.uDATA & 0x00000004) / 4) != 1;
         }
 
         public static void SetRecycleConfirm(bool display)
