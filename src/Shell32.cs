@@ -73,7 +73,7 @@ namespace Prinotix.SplineFlow.WinApi
             SHELLSTATE shState = new SHELLSTATE();
             //1 to say don't display the confirm dialog.
             //0 to set it back
-            shState.uDATA = (display ? (uint)0 : (uint)1) * 4;
+            shState.uDATA = (display ? 0u : 1u) * 4;
             SHGetSetSettings(ref shState, SSF.SSF_NOCONFIRMRECYCLE, true);
         }
     }
